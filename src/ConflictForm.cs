@@ -178,7 +178,7 @@ namespace ConflictManager
             try
             {
                 File.Delete(conflict);
-                conflictList.Rows.RemoveAt(conflictList.CurrentRow.Index);
+                drv.Delete();
 
                 messageText.Text = string.Format("Keeping: {0}", file);
             }
@@ -211,7 +211,7 @@ namespace ConflictManager
                 File.Copy(conflict, file, true);
                 File.Delete(conflict);
 
-                conflictList.Rows.RemoveAt(conflictList.CurrentRow.Index);
+                drv.Delete();
 
                 messageText.Text = string.Format("Keeping: {0}", conflict);
             }
