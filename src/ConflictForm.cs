@@ -45,9 +45,9 @@ namespace ConflictManager
 
             // Matches the full path of a conflicted copy, for example "C:\Docs\report (PC1's
             // conflicted copy 2014-01-02).txt". The prefix keeps the folder, so the original
-            // rebuilds as "C:\Docs\report.txt". The computer name must be word characters only,
+            // rebuilds as "C:\Docs\report.txt". The computer name runs up to "'s conflicted copy",
             // and the extension must not contain a dot.
-            ConflictFileNamePattern = new Regex(@"^(?<prefix>.+)\s\((?<computer>\w+)'s conflicted copy (?<date>\d{4}-\d{2}-\d{2})\)\.(?<extension>\w+)$", RegexOptions.Compiled);
+            ConflictFileNamePattern = new Regex(@"^(?<prefix>.+)\s\((?<computer>.+)'s conflicted copy (?<date>\d{4}-\d{2}-\d{2})\)\.(?<extension>\w+)$", RegexOptions.Compiled);
 
             AddViewers();
 
