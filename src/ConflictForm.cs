@@ -225,7 +225,7 @@ namespace ConflictManager
         #region resizing
         /// <summary>
         /// Date and Computer are sized to their widest value plus 10 pixels. File takes whatever
-        /// width is left after those and the row headers.
+        /// width is left after those and the row headers, but no less than its minimum width.
         /// </summary>
         private void ResizeColumns()
         {
@@ -251,7 +251,7 @@ namespace ConflictManager
             width2  += 10;
             width3  += 10;
 
-            conflictList.Columns["File"].Width      = conflictList.Width - width2 - width3 - conflictList.RowHeadersWidth;
+            conflictList.Columns["File"].Width      = Math.Max(conflictList.Columns["File"].MinimumWidth, conflictList.Width - width2 - width3 - conflictList.RowHeadersWidth);
             conflictList.Columns["Date"].Width      = width2;
             conflictList.Columns["Computer"].Width  = width3;
         }

@@ -56,7 +56,7 @@ namespace ConflictManager
                     // subfolders are never pushed.
                     continue;
                 }
-                catch (FileNotFoundException)
+                catch (DirectoryNotFoundException)
                 {
                     continue;
                 }

@@ -249,6 +249,9 @@ namespace ConflictManager.Tests
             Assert.Equal(TextRenderer.MeasureText("2014-01-02", grid.Font).Width + 10, grid.Columns["Date"].Width);
             Assert.Equal(TextRenderer.MeasureText("PC1", grid.Font).Width + 10, grid.Columns["Computer"].Width);
             Assert.Equal(grid.Width, grid.Columns["File"].Width + grid.Columns["Date"].Width + grid.Columns["Computer"].Width + grid.RowHeadersWidth);
+
+            // A window narrower than the other columns must not make File's width throw.
+            Assert.Null(Record.Exception(() => m_Form.Width = 100));
         }
 
         [Fact]
