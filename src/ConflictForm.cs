@@ -232,9 +232,9 @@ namespace ConflictManager
             if (conflictList.DataSource == null || conflictList.Columns == null)
                 return;
 
-            int     width1  = 0;
-            int     width2  = 0;
-            int     width3  = 0;
+            int     fileWidth       = 0;
+            int     dateWidth       = 0;
+            int     computerWidth   = 0;
 
             for (int i = 0; i < conflictList.Rows.Count; i++)
             {
@@ -243,17 +243,17 @@ namespace ConflictManager
                 if (drv == null)
                     continue;
 
-                width1  = Math.Max(width1, TextRenderer.MeasureText(drv["File"].ToString(), conflictList.Font).Width);
-                width2  = Math.Max(width2, TextRenderer.MeasureText(drv["Date"].ToString(), conflictList.Font).Width);
-                width3  = Math.Max(width3, TextRenderer.MeasureText(drv["Computer"].ToString(), conflictList.Font).Width);
+                fileWidth       = Math.Max(fileWidth, TextRenderer.MeasureText(drv["File"].ToString(), conflictList.Font).Width);
+                dateWidth       = Math.Max(dateWidth, TextRenderer.MeasureText(drv["Date"].ToString(), conflictList.Font).Width);
+                computerWidth   = Math.Max(computerWidth, TextRenderer.MeasureText(drv["Computer"].ToString(), conflictList.Font).Width);
             }
 
-            width2  += 10;
-            width3  += 10;
+            dateWidth       += 10;
+            computerWidth   += 10;
 
-            conflictList.Columns["File"].Width      = Math.Max(conflictList.Columns["File"].MinimumWidth, conflictList.Width - width2 - width3 - conflictList.RowHeadersWidth);
-            conflictList.Columns["Date"].Width      = width2;
-            conflictList.Columns["Computer"].Width  = width3;
+            conflictList.Columns["File"].Width      = Math.Max(conflictList.Columns["File"].MinimumWidth, conflictList.Width - dateWidth - computerWidth - conflictList.RowHeadersWidth);
+            conflictList.Columns["Date"].Width      = dateWidth;
+            conflictList.Columns["Computer"].Width  = computerWidth;
         }
 
         private void conflictList_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
