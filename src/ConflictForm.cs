@@ -388,12 +388,12 @@ namespace ConflictManager
         /// <summary>
         /// Returns the leftmost text
         /// </summary>
-        /// <param name="host">String to parse</param>
-        /// <param name="index">number of characters to return</param>
+        /// <param name="text">String to parse</param>
+        /// <param name="length">number of characters to return</param>
         /// <returns>The parsed string</returns>
-        private string Left(string host, int index)
+        private string Left(string text, int length)
         {
-            return host.Substring(0, index);
+            return text.Substring(0, length);
         }
 
         /// <summary>
