@@ -257,15 +257,15 @@ namespace ConflictManager.Tests
         [Fact]
         public void PathEllipsesShortensOnlyALongPath()
         {
-            Font    font    = SystemFonts.DefaultFont;
-            string  shortly = "/a/b.txt";
-            string  longer  = "/home/someone/documents/projects/reports/quarterly/summary.txt";
+            Font    font        = SystemFonts.DefaultFont;
+            string  shortPath   = "/a/b.txt";
+            string  longPath    = "/home/someone/documents/projects/reports/quarterly/summary.txt";
 
-            string  reduced = m_Form.PathEllipses(longer, 200, font);
+            string  reduced     = m_Form.PathEllipses(longPath, 200, font);
 
             Assert.Contains("..", reduced);
             Assert.True(TextRenderer.MeasureText(reduced, font).Width <= 200);
-            Assert.Equal(shortly, m_Form.PathEllipses(shortly, 200, font));
+            Assert.Equal(shortPath, m_Form.PathEllipses(shortPath, 200, font));
         }
         #endregion
     }
